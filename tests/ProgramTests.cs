@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+// The console is one per process, so the tests that drive Main run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GrandAssingment_No1.Tests
+{
+    public class ProgramTests
+    {
+        /// <summary>Runs the program's real Main with the given lines typed in and returns what it printed.</summary>
+        private static string Run(params string[] lines)
+        {
+            var output = new StringWriter();
+            Console.SetIn(new StringReader(string.Join("\n", lines)));
+            Console.SetOut(output);
+            Assembly.Load("GrandAssingment_No1").EntryPoint.Invoke(null, new object[] { new string[0] });
+            return output.ToString();
+        }
+
+        [Fact]
+        public void CreateTypeInAndStatistics()
+        {
+            string output = Run("1", "2", "7", "2", "5", "y", "7", "7");
+
+            Assert.Contains("Array of 2 elements created", output);
+            Assert.Contains("Array is Empty\t\tTrue", output);
+            Assert.Contains("Array is Full\t\tFalse", output);
+            Assert.Contains("Array is Full\n", output);
+            Assert.Contains("Array is Empty\t\tFalse", output);
+            Assert.Contains("Array is Full\t\tTrue", output);
+            Assert.Contains("Element[1]=5\nElement[2]=7\n", output);
+        }
+
+        [Theory]
+        [InlineData("a,5", "5,4,6")]
+        [InlineData("b,5", "4,6,5")]
+        [InlineData("c,5,2", "4,5,6")]
+        [InlineData("d,5,2", "4,5,6")]
+        public void InsertIsSeenInTheListing(string typed, string listed)
+        {
+            var lines = new List<string> { "1", "2", "2", "4", "y", "6", "2.5" };
+            lines.AddRange(typed.Split(','));
+            lines.Add("7");
+            string[] values = listed.Split(',');
+
+            string output = Run(lines.ToArray());
+
+            Assert.Contains($"Element[1]={values[0]}\nElement[2]={values[1]}\nElement[3]={values[2]}\n", output);
+        }
+
+        [Fact]
+        public void LinearSearchGivesTheOneBasedIndexOrNotFound()
+        {
+            string output = Run("1", "2", "2", "4", "y", "6", "3", "a", "6", "", "3", "a", "9", "");
+
+            Assert.Contains("Element 6 founded at index number 2", output);
+            Assert.Contains("Element 9 is not founded in the array", output);
+        }
+
+        [Fact]
+        public void DeleteAtAPosition()
+        {
+            string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "a", "2", "7");
+
+            Assert.Contains("Element at position deleted", output);
+            Assert.Contains("Element[1]=4\nElement[2]=6\n", output);
+            Assert.DoesNotContain("Element[3]", output);
+        }
+
+        [Fact]
+        public void SlowSortOrdersTheValues()
+        {
+            string output = Run("1", "3", "2", "9", "y", "4", "y", "6", "5", "a", "a", "7");
+
+            Assert.Contains("Array is sorted", output);
+            Assert.Contains("Element[1]=4\nElement[2]=6\nElement[3]=9\n", output);
+        }
+
+        [Fact]
+        public void ExitAndEndOfInputStopTheProgram()
+        {
+            Assert.DoesNotContain("logical size", Run("8", "7"));
+            Assert.Contains("8.\tExit", Run());
+        }
+
+        [Fact]
+        public void HarmlessMistakesAreTold()
+        {
+            string output = Run("2", "2.5", "4");
+
+            Assert.Contains("create array first", output);
+            Assert.Contains("elements of array is empty first element to insert", output);
+            Assert.Contains("elements of array is empty first insert element", output);
+        }
+    }
+}
