@@ -103,16 +103,18 @@ namespace GrandAssingment_No1
 
 
                     Console.Write("\ncreate size of the array\t ");
-                    size = Convert.ToInt32(Console.ReadLine());
+                    int newSize = Convert.ToInt32(Console.ReadLine());
 
-                    // Only values above 101 are refused; any other size, including zero or a
-                    // negative, is accepted and stored.
-                    if (size > 101)
+                    // Values above 100 are refused and leave the array as it was; any other size,
+                    // including zero or a negative, is stored, and the new array's count starts at 0.
+                    if (newSize > 100)
                     {
                         Console.WriteLine("\n\tSorry, value is out of Range defined size");
                     }
                     else
                     {
+                        size = newSize;
+                        count = 0;
                         Console.WriteLine("\n\nArray of {0} elements created\n", size);
 
                     }

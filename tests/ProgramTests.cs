@@ -35,6 +35,25 @@ namespace GrandAssingment_No1.Tests
             Assert.Contains("Element[1]=5\nElement[2]=7\n", output);
         }
 
+        [Fact]
+        public void RefusedSizeIsNotKept()
+        {
+            string output = Run("1", "101", "7");
+
+            Assert.Contains("Sorry, value is out of Range defined size", output);
+            Assert.Contains("physical size =\t\t0", output);
+            Assert.DoesNotContain("Element[", output);
+        }
+
+        [Fact]
+        public void SecondArrayCountsFromOneAgain()
+        {
+            string output = Run("1", "2", "2", "1", "y", "2", "1", "4", "2", "7", "y", "8", "y", "9", "y", "10", "7");
+
+            Assert.Contains("logical size =\t\t1\n\n\nphysical size =\t\t4", output);
+            Assert.Contains("Element[1]=7\nElement[2]=8\nElement[3]=9\nElement[4]=10\n", output);
+        }
+
         [Theory]
         [InlineData("a,5", "5,4,6")]
         [InlineData("b,5", "4,6,5")]
