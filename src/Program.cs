@@ -270,10 +270,9 @@ namespace GrandAssingment_No1
                     else if (chhh == 'b')
                     {
                         bool unsorted = false;
-                        // Checks that the values are in non-decreasing order before the search.
-                        // The bound size - 1 means the last pair, a[size-1] and a[size], is never
-                        // compared.
-                        for (int j = 1; j < size - 1; j++)
+                        // Checks that the values are in non-decreasing order before the search,
+                        // comparing every pair up to a[size-1] and a[size].
+                        for (int j = 1; j < size; j++)
                         {
                             if (a[ j] > a[ j + 1])
                             {

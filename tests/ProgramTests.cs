@@ -81,6 +81,23 @@ namespace GrandAssingment_No1.Tests
         }
 
         [Fact]
+        public void BinarySearchOnASortedArray()
+        {
+            string output = Run("1", "3", "2", "1", "y", "2", "y", "3", "3", "b", "3", "");
+
+            Assert.Contains("Element 3 founded at index number 3", output);
+        }
+
+        [Fact]
+        public void BinarySearchRefusesAnArrayWhoseLastPairIsOutOfOrder()
+        {
+            string output = Run("1", "4", "2", "1", "y", "2", "y", "3", "y", "0", "3", "b");
+
+            Assert.Contains("Array is not sorted,First sort the array", output);
+            Assert.DoesNotContain("Enter the value you want to search", output);
+        }
+
+        [Fact]
         public void DeleteAtAPosition()
         {
             string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "a", "2", "7");
