@@ -373,7 +373,7 @@ namespace GrandAssingment_No1
                                 Console.WriteLine("Array elements after deletion : ");
 
                                 for (i = 1; i <= size; i++)
-                                    Console.WriteLine("Element[" + (i + 1) + "]: " + a[ i]);
+                                    Console.WriteLine("Element[" + i + "]: " + a[ i]);
                             }
                             Console.WriteLine();
                         }

@@ -108,6 +108,15 @@ namespace GrandAssingment_No1.Tests
         }
 
         [Fact]
+        public void DeleteAValueListsTheRestFromOne()
+        {
+            string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "b", "5", "4", "b", "9");
+
+            Assert.Contains("Element[1]: 4\nElement[2]: 6\n", output);
+            Assert.Contains("Element did not find in array", output);
+        }
+
+        [Fact]
         public void SlowSortOrdersTheValues()
         {
             string output = Run("1", "3", "2", "9", "y", "4", "y", "6", "5", "a", "a", "7");
