@@ -57,9 +57,9 @@ namespace GrandAssingment_No1
                 if (left < right)
                 {
                     // When both cursors hold the same value, a swap would change nothing and the
-                    // scans would stop at the same places again; returning here prevents an
-                    // endless loop on duplicates.
-                    if (arr[left] == arr[right]) return right;
+                    // scans would stop at the same places again; moving the left cursor on
+                    // prevents an endless loop on duplicates.
+                    if (arr[left] == arr[right]) { left++; continue; }
 
                     int temp = arr[left];
                     arr[left] = arr[right];

@@ -126,6 +126,14 @@ namespace GrandAssingment_No1.Tests
         }
 
         [Fact]
+        public void FastSortOrdersRepeatedValues()
+        {
+            string output = Run("1", "5", "2", "2", "y", "2", "y", "9", "y", "2", "y", "5", "5", "b", "a", "7");
+
+            Assert.Contains("Element[1]=2\nElement[2]=2\nElement[3]=2\nElement[4]=5\nElement[5]=9\n", output);
+        }
+
+        [Fact]
         public void ExitAndEndOfInputStopTheProgram()
         {
             Assert.DoesNotContain("logical size", Run("8", "7"));
