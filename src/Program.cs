@@ -485,12 +485,11 @@ namespace GrandAssingment_No1
                         Console.Write("\"" + array2[ i] + "\"");
                     }
 
-                    // Both arrays still carry their unused slot 0, so the combined array holds
-                    // size + size2 + 2 items. array2's items come after array1's, one place later
-                    // than they would be without the extra slot.
+                    // Both arrays carry an unused slot 0, which is left out, so the combined array
+                    // holds size + size2 items, array2's after array1's, from index 0.
                     var list = new List<int>();
-                    list.AddRange(array1);
-                    list.AddRange(array2);
+                    list.AddRange(array1[1..]);
+                    list.AddRange(array2[1..]);
 
                     var finalArr = list.ToArray();
 
@@ -505,13 +504,13 @@ namespace GrandAssingment_No1
                     }
                       
 
-                    // Copies the combined items back into a from index 1 on. Because of the extra
-                    // slots, finalArr[size+1] is array2's unused slot 0. size and count are not
-                    // changed here, so the menu's view of the array keeps the old length.
+                    // Copies the combined items back into a from index 1 on, and size grows to
+                    // cover them. count is not changed: it counts values typed through option 2.
                     for (i = 1; i < size + size2 + 1; i++)
                     {
-                        a[ i] = finalArr[ i];
+                        a[ i] = finalArr[ i - 1];
                     }
+                    size = size + size2;
 
 
 

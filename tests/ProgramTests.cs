@@ -134,6 +134,15 @@ namespace GrandAssingment_No1.Tests
         }
 
         [Fact]
+        public void MergeAddsTheSecondArrayToTheMenusArray()
+        {
+            string output = Run("1", "2", "2", "1", "y", "2", "6", "2", "3", "4", "7");
+
+            Assert.Contains("Combined array elements..\n\n\"1\"\"2\"\"3\"\"4\"\n", output);
+            Assert.Contains("Element[1]=1\nElement[2]=2\nElement[3]=3\nElement[4]=4\n", output);
+        }
+
+        [Fact]
         public void ExitAndEndOfInputStopTheProgram()
         {
             Assert.DoesNotContain("logical size", Run("8", "7"));
