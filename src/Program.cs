@@ -161,6 +161,12 @@ namespace GrandAssingment_No1
                         Console.WriteLine("elements of array is empty first element to insert");
                         continue;
                     }
+                    // Every insert needs a free slot after a[size], so 100 values are refused.
+                    if (size == 100)
+                    {
+                        Console.WriteLine("\n\tSorry, value is out of Range defined size");
+                        continue;
+                    }
 
 
                     Console.WriteLine("\n\ta. Insert at biginning\n\tb. Insert at end\n\tc. insert at a position nubmer\n\td. Insert Before / after stored element");
@@ -180,8 +186,7 @@ namespace GrandAssingment_No1
                                 a[ i + 1] = a[ i];
                             }
                             a[ 1] = values;
-                            // Each insert raises size by one. With 101 slots, an insert when size
-                            // is already 100 writes to a[101] and throws IndexOutOfRangeException.
+                            // Each insert raises size by one.
                             size = size = size + 1;
                             Console.WriteLine("Array becomes");
                             for (i = 1; i <= size; i++)
@@ -333,10 +338,9 @@ namespace GrandAssingment_No1
                             Console.WriteLine("Position at which element to be deleted");
                             
                             pos = Convert.ToInt32(Console.ReadLine());
-                            // Shifts the elements after pos one slot left over the deleted one.
-                            // The last step copies a[size+1] into a[size], which is then dropped
-                            // by size--.
-                            for (i = pos; i <= size; i++)
+                            // Shifts the elements after pos one slot left over the deleted one;
+                            // the old last slot is then dropped by size--.
+                            for (i = pos; i < size; i++)
 
                             {
                                 a[ i] = a[ i + 1];
@@ -366,7 +370,7 @@ namespace GrandAssingment_No1
                             }
                             else
                             {
-                                for (i = pos; i <= size; i++)
+                                for (i = pos; i < size; i++)
                                     a[ i] = a[ i + 1];
                                 size--;
 
@@ -466,6 +470,12 @@ namespace GrandAssingment_No1
                     Console.WriteLine("Enter array size you want to merge");
                     int size2;
                     size2 = Convert.ToInt32(Console.ReadLine());
+                    // The merged array must still fit in the 100 slots.
+                    if (size + size2 > 100)
+                    {
+                        Console.WriteLine("\n\tSorry, value is out of Range defined size");
+                        continue;
+                    }
                     int[] array2 = new int[ size2 + 1];
 
                     Console.WriteLine("Enter values of second array");

@@ -72,6 +72,22 @@ namespace GrandAssingment_No1.Tests
         }
 
         [Fact]
+        public void AHundredValuesAreNotAddedToButCanBeDeletedFrom()
+        {
+            var lines = new List<string> { "1", "100", "2", "1" };
+            for (int k = 2; k <= 100; k++) lines.AddRange(new[] { "y", k.ToString() });
+            lines.AddRange(new[] { "2.5", "6", "1", "4", "a", "1", "7" });
+
+            string output = Run(lines.ToArray());
+
+            Assert.Equal(2, output.Split("Sorry, value is out of Range defined size").Length - 1);
+            Assert.DoesNotContain("Enter values of second array", output);
+            Assert.Contains("Element[1]=2\n", output);
+            Assert.Contains("Element[99]=100\n", output);
+            Assert.DoesNotContain("Element[100]", output);
+        }
+
+        [Fact]
         public void LinearSearchGivesTheOneBasedIndexOrNotFound()
         {
             string output = Run("1", "2", "2", "4", "y", "6", "3", "a", "6", "", "3", "a", "9", "");
