@@ -92,6 +92,10 @@ namespace GrandAssingment_No1
             Console.WriteLine("Assignment No.1 Array\n\n");
             while (true)
             {
+              // Text that is not in the form a prompt asks for throws a FormatException, which is
+              // caught at the end of the loop and brings the menu back.
+              try
+              {
                 
                 
                 Console.WriteLine("\n1.\tCreate Array\n2.\tInsert element into Array\n2.5\tAppended to Insert\n3.\tSearch\n4.\tDelete element\n5.\tSort Array\n6.\tMerge Array\n7.\tStatistics of Array\n8.\tExit\n");
@@ -553,6 +557,11 @@ namespace GrandAssingment_No1
                 }
                 else { break; }
 
+              }
+              catch (FormatException)
+              {
+                  Console.WriteLine("\n\tSorry, input is not in a correct format");
+              }
             }//end of while
         }
     }

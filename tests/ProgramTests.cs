@@ -168,8 +168,10 @@ namespace GrandAssingment_No1.Tests
         [Fact]
         public void HarmlessMistakesAreTold()
         {
-            string output = Run("2", "2.5", "4");
+            string output = Run("x", "2", "2.5", "4", "1", "two", "7");
 
+            Assert.Equal(2, output.Split("Sorry, input is not in a correct format").Length - 1);
+            Assert.Contains("output each elements of array", output);
             Assert.Contains("create array first", output);
             Assert.Contains("elements of array is empty first element to insert", output);
             Assert.Contains("elements of array is empty first insert element", output);
