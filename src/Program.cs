@@ -220,6 +220,7 @@ namespace GrandAssingment_No1
                             int values = Convert.ToInt32(Console.ReadLine());
                             Console.WriteLine("Position at which element to inserted");
                             pos = Convert.ToInt32(Console.ReadLine());
+                            if (pos < 1 || pos > size + 1) { Console.WriteLine("\n\tSorry, value is out of Range defined size"); continue; }
                             // Elements at pos and after move one slot right so the new value can
                             // go at pos. For example, with 4 6 8, pos 2 and value 5, the result is
                             // 4 5 6 8.
@@ -237,6 +238,7 @@ namespace GrandAssingment_No1
                             int values = Convert.ToInt32(Console.ReadLine());
                             Console.WriteLine("Position at which element to inserted");
                             pos = Convert.ToInt32(Console.ReadLine());
+                            if (pos < 1 || pos > size + 1) { Console.WriteLine("\n\tSorry, value is out of Range defined size"); continue; }
 
                             for (i = size; i >= pos; i--)
                             {
@@ -342,6 +344,7 @@ namespace GrandAssingment_No1
                             Console.WriteLine("Position at which element to be deleted");
                             
                             pos = Convert.ToInt32(Console.ReadLine());
+                            if (pos < 1 || pos > size) { Console.WriteLine("\n\tSorry, value is out of Range defined size"); continue; }
                             // Shifts the elements after pos one slot left over the deleted one;
                             // the old last slot is then dropped by size--.
                             for (i = pos; i < size; i++)

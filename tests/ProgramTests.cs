@@ -59,6 +59,7 @@ namespace GrandAssingment_No1.Tests
         [InlineData("b,5", "4,6,5")]
         [InlineData("c,5,2", "4,5,6")]
         [InlineData("d,5,2", "4,5,6")]
+        [InlineData("c,5,4,2.5,b,8", "4,6,8")]
         public void InsertIsSeenInTheListing(string typed, string listed)
         {
             var lines = new List<string> { "1", "2", "2", "4", "y", "6", "2.5" };
@@ -116,9 +117,10 @@ namespace GrandAssingment_No1.Tests
         [Fact]
         public void DeleteAtAPosition()
         {
-            string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "a", "2", "7");
+            string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "a", "2", "4", "a", "3", "7");
 
             Assert.Contains("Element at position deleted", output);
+            Assert.Contains("Sorry, value is out of Range defined size", output);
             Assert.Contains("Element[1]=4\nElement[2]=6\n", output);
             Assert.DoesNotContain("Element[3]", output);
         }
