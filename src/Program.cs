@@ -76,8 +76,8 @@ namespace GrandAssingment_No1
 
         /// <summary>
         /// State shared by all menu choices: size is the number of used slots (1..size); count is
-        /// how many values were typed in through option 2; pos is reused by the insert and delete
-        /// options.
+        /// how many values were typed in, inserted or merged, less those deleted; pos is reused
+        /// by the insert and delete options.
         /// </summary>
         static void Main(string[] args)
         {
@@ -141,6 +141,7 @@ namespace GrandAssingment_No1
                         // Fills from index 1. The count is raised once per value, so the "Array is
                         // Full" message appears when count reaches size. Any answer other than 'y'
                         // stops input early.
+                        count = 0;
                         for (i = 1; i <= size; i++)
                         {
                             a[ i] = Convert.ToInt32(Console.ReadLine());
@@ -158,7 +159,7 @@ namespace GrandAssingment_No1
                 }
                 else if (ch == 2.5)
                 {
-                    // The insert options need count to be non-zero, which means option 2 has
+                    // The insert options need count to be non-zero, which means option 2 or a merge has
                     // already stored at least one value.
                     if (count == 0)
                     {
@@ -192,6 +193,7 @@ namespace GrandAssingment_No1
                             a[ 1] = values;
                             // Each insert raises size by one.
                             size = size = size + 1;
+                            count++;
                             Console.WriteLine("Array becomes");
                             for (i = 1; i <= size; i++)
                             {
@@ -209,6 +211,7 @@ namespace GrandAssingment_No1
                             a[ size + 1] = values;
 
                             size = size = size + 1;
+                            count++;
                             Console.WriteLine("Array becomes");
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
                             continue;
@@ -230,6 +233,7 @@ namespace GrandAssingment_No1
                             }
                             a[ pos] = values;
                             size = size = size + 1;
+                            count++;
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
                         }
                         else if (chh == 'd')
@@ -246,6 +250,7 @@ namespace GrandAssingment_No1
                             }
                             a[ pos] = values;
                             size = size = size + 1;
+                            count++;
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
                         }
                     }
@@ -353,6 +358,7 @@ namespace GrandAssingment_No1
                                 a[ i] = a[ i + 1];
                             }
                             size--;
+                            count--;
                             Console.WriteLine("Element at position deleted");
                         }
                         else if (chh == 'b')
@@ -380,6 +386,7 @@ namespace GrandAssingment_No1
                                 for (i = pos; i < size; i++)
                                     a[ i] = a[ i + 1];
                                 size--;
+                                count--;
 
                                 Console.WriteLine("Array elements after deletion : ");
 
@@ -522,12 +529,13 @@ namespace GrandAssingment_No1
                       
 
                     // Copies the combined items back into a from index 1 on, and size grows to
-                    // cover them. count is not changed: it counts values typed through option 2.
+                    // cover them, and so does count.
                     for (i = 1; i < size + size2 + 1; i++)
                     {
                         a[ i] = finalArr[ i - 1];
                     }
                     size = size + size2;
+                    count = count + size2;
 
 
 
@@ -547,9 +555,7 @@ namespace GrandAssingment_No1
                         bool n = false;
                         Console.WriteLine("\nArray is Empty\t\t{0}", n);
                     }
-                    // Full means count has reached size with both above zero. count only grows
-                    // through option 2, so inserts and deletes made elsewhere are not reflected in
-                    // it.
+                    // Full means count has reached size with both above zero.
                     bool arr = count > 0 && size > 0 && count == size ? true : false;
                     Console.WriteLine("\nArray is Full\t\t{0}", arr);
                     Console.WriteLine("\n\noutput each elements of array");

@@ -48,10 +48,11 @@ namespace GrandAssingment_No1.Tests
         [Fact]
         public void SecondArrayCountsFromOneAgain()
         {
-            string output = Run("1", "2", "2", "1", "y", "2", "1", "4", "2", "7", "y", "8", "y", "9", "y", "10", "7");
+            string output = Run("1", "2", "2", "1", "y", "2", "1", "4", "2", "7", "y", "8", "y", "9", "y", "10", "7", "2", "11", "y", "12", "y", "13", "y", "14", "7");
 
             Assert.Contains("logical size =\t\t1\n\n\nphysical size =\t\t4", output);
             Assert.Contains("Element[1]=7\nElement[2]=8\nElement[3]=9\nElement[4]=10\n", output);
+            Assert.Contains("Element[1]=11\nElement[2]=12\nElement[3]=13\nElement[4]=14\n", output);
         }
 
         [Theory]
@@ -69,6 +70,7 @@ namespace GrandAssingment_No1.Tests
 
             string output = Run(lines.ToArray());
 
+            Assert.Contains("Array is Full\t\tTrue", output);
             Assert.Contains($"Element[1]={values[0]}\nElement[2]={values[1]}\nElement[3]={values[2]}\n", output);
         }
 
@@ -121,6 +123,7 @@ namespace GrandAssingment_No1.Tests
 
             Assert.Contains("Element at position deleted", output);
             Assert.Contains("Sorry, value is out of Range defined size", output);
+            Assert.Contains("Array is Full\t\tTrue", output);
             Assert.Contains("Element[1]=4\nElement[2]=6\n", output);
             Assert.DoesNotContain("Element[3]", output);
         }
@@ -128,10 +131,11 @@ namespace GrandAssingment_No1.Tests
         [Fact]
         public void DeleteAValueListsTheRestFromOne()
         {
-            string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "b", "5", "4", "b", "9");
+            string output = Run("1", "3", "2", "4", "y", "5", "y", "6", "4", "b", "5", "4", "b", "9", "4", "b", "4", "4", "b", "6", "4");
 
             Assert.Contains("Element[1]: 4\nElement[2]: 6\n", output);
             Assert.Contains("Element did not find in array", output);
+            Assert.Contains("elements of array is empty first insert element", output);
         }
 
         [Fact]
@@ -158,6 +162,7 @@ namespace GrandAssingment_No1.Tests
 
             Assert.Contains("Combined array elements..\n\n\"1\"\"2\"\"3\"\"4\"\n", output);
             Assert.Contains("Element[1]=1\nElement[2]=2\nElement[3]=3\nElement[4]=4\n", output);
+            Assert.Contains("Array is Full\t\tTrue", output);
         }
 
         [Fact]
