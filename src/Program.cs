@@ -254,7 +254,7 @@ namespace GrandAssingment_No1
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
                         }
                     }
-                    else { break; }
+                    else { continue; }
                 }
                 else if (ch == 3)
                 {
@@ -329,7 +329,7 @@ namespace GrandAssingment_No1
                     }
                     else
                     {
-                        break;
+                        continue;
                     }
 
                 }
@@ -457,7 +457,7 @@ namespace GrandAssingment_No1
 
                    
                     Console.ReadLine();
-                    break;
+                    continue;
 
                 }
                 else if (ch == 6)

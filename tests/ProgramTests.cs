@@ -175,10 +175,10 @@ namespace GrandAssingment_No1.Tests
         [Fact]
         public void HarmlessMistakesAreTold()
         {
-            string output = Run("x", "2", "2.5", "4", "1", "two", "7");
+            string output = Run("x", "2", "2.5", "4", "1", "two", "1", "1", "2", "4", "2.5", "z", "3", "z", "5", "z", "", "7");
 
             Assert.Equal(2, output.Split("Sorry, input is not in a correct format").Length - 1);
-            Assert.Contains("output each elements of array", output);
+            Assert.Contains("Element[1]=4", output);
             Assert.Contains("create array first", output);
             Assert.Contains("elements of array is empty first element to insert", output);
             Assert.Contains("elements of array is empty first insert element", output);
