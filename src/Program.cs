@@ -109,9 +109,9 @@ namespace GrandAssingment_No1
                     Console.Write("\ncreate size of the array\t ");
                     int newSize = Convert.ToInt32(Console.ReadLine());
 
-                    // Values above 100 are refused and leave the array as it was; any other size,
-                    // including zero or a negative, is stored, and the new array's count starts at 0.
-                    if (newSize > 100)
+                    // Values above 100 or below 0 are refused and leave the array as it was; any
+                    // other size, including zero, is stored, and the new array's count starts at 0.
+                    if (newSize > 100 || newSize < 0)
                     {
                         Console.WriteLine("\n\tSorry, value is out of Range defined size");
                     }
@@ -484,8 +484,8 @@ namespace GrandAssingment_No1
                     Console.WriteLine("Enter array size you want to merge");
                     int size2;
                     size2 = Convert.ToInt32(Console.ReadLine());
-                    // The merged array must still fit in the 100 slots.
-                    if (size + size2 > 100)
+                    // The merged array must still fit in the 100 slots, and a size below 0 holds nothing.
+                    if (size + size2 > 100 || size2 < 0)
                     {
                         Console.WriteLine("\n\tSorry, value is out of Range defined size");
                         continue;

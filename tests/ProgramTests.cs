@@ -38,9 +38,9 @@ namespace GrandAssingment_No1.Tests
         [Fact]
         public void RefusedSizeIsNotKept()
         {
-            string output = Run("1", "101", "7");
+            string output = Run("1", "101", "1", "-3", "6", "-1", "7");
 
-            Assert.Contains("Sorry, value is out of Range defined size", output);
+            Assert.Equal(3, output.Split("Sorry, value is out of Range defined size").Length - 1);
             Assert.Contains("physical size =\t\t0", output);
             Assert.DoesNotContain("Element[", output);
         }
