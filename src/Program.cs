@@ -192,7 +192,7 @@ namespace GrandAssingment_No1
                             }
                             a[ 1] = values;
                             // Each insert raises size by one.
-                            size = size = size + 1;
+                            size = size + 1;
                             count++;
                             Console.WriteLine("Array becomes");
                             for (i = 1; i <= size; i++)
@@ -210,7 +210,7 @@ namespace GrandAssingment_No1
                             }
                             a[ size + 1] = values;
 
-                            size = size = size + 1;
+                            size = size + 1;
                             count++;
                             Console.WriteLine("Array becomes");
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
@@ -232,7 +232,7 @@ namespace GrandAssingment_No1
                                 a[ i + 1] = a[i];
                             }
                             a[ pos] = values;
-                            size = size = size + 1;
+                            size = size + 1;
                             count++;
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
                         }
@@ -249,7 +249,7 @@ namespace GrandAssingment_No1
                                 a[ i + 1] = a[ i];
                             }
                             a[ pos] = values;
-                            size = size = size + 1;
+                            size = size + 1;
                             count++;
                             for (i = 1; i <= size; i++) { Console.WriteLine(a[ i]); }
                         }
