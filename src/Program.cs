@@ -556,8 +556,8 @@ namespace GrandAssingment_No1
                         Console.WriteLine("\nArray is Empty\t\t{0}", n);
                     }
                     // Full means count has reached size with both above zero.
-                    bool arr = count > 0 && size > 0 && count == size ? true : false;
-                    Console.WriteLine("\nArray is Full\t\t{0}", arr);
+                    bool full = count > 0 && size > 0 && count == size;
+                    Console.WriteLine("\nArray is Full\t\t{0}", full);
                     Console.WriteLine("\n\noutput each elements of array");
                     for (i = 1; i <= size; i++)
                     {
